@@ -13,7 +13,7 @@ namespace ChinookCustomAuthorization.Web
     {
         public override bool Authorize(IPrincipal principal)
         {
-            string path = System.Web.HttpContext.Current.Server.MapPath("~\\BannedList.txt");
+            string path = System.Web.HttpContext.Current.Server.MapPath("~/BannedList.txt");
             string[] banInfo = File.ReadAllLines(path);
             return (!banInfo.Contains(principal.Identity.Name));
         }

@@ -15,6 +15,7 @@ namespace ChinookCustomAuthorization.Web
     [EnableClientAccess()]
     public class ChinookDomainService : LinqToEntitiesDomainService<ChinookEntities>
     {
+        [CheckBannedList]
         public IQueryable<Album> GetAlbums()
         {
             return this.ObjectContext.Albums;
