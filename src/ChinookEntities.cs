@@ -26,7 +26,7 @@ namespace ChinookCustomAuthorization.Web
         {
             get
             {
-                if ((_Albums == null))
+                if (_Albums == null)
                 {
                     _Albums = base.CreateObjectSet<Album>("Albums");
                 }
