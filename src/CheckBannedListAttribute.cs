@@ -15,7 +15,7 @@ namespace ChinookCustomAuthorization.Web
         {
             string path = System.Web.HttpContext.Current.Server.MapPath("~/BannedList.txt");
             string[] banInfo = File.ReadAllLines(path);
-            return (!banInfo.Contains(principal.Identity.Name));
+            return !banInfo.Contains(principal.Identity.Name);
         }
     }
 }
